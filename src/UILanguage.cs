@@ -1,0 +1,9 @@
+using Sce.PlayStation.Core;
+
+namespace Sample01
+{
+    public enum UILanguage
+    {
+        English
+    }
+}
