@@ -792,7 +792,7 @@ namespace Sample01
 			
 			//オーバーしていたらreturn
 			CheckTmpNum =  double.Parse(Num);
-			if(CheckTmpNum.ToString("#0.##############").Length > 15 + ExcessEquipment)
+			if(double.IsInfinity(CheckTmpNum) || CheckTmpNum.ToString("#0.##############").Length > 15 + ExcessEquipment)
 			{
 				
 				_AC();	//初期化
