@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Xml;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -42,9 +43,12 @@ namespace Sample01.Tests
 			});
 		}
 
-		public string SaveFile
+		/// <summary>The text of the save file's first node at the path, e.g. "//TAX".</summary>
+		public string Saved(string xpath)
 		{
-			get { return File.ReadAllText(Path.Combine(Folder, "Documents\\SaveData.xml")); }
+			XmlDocument save = new XmlDocument();
+			save.Load(Path.Combine(Folder, "Documents\\SaveData.xml"));
+			return save.SelectSingleNode(xpath).InnerText;
 		}
 
 		/// <summary>The last text the display printed for the widget, e.g. "Calculator.result".</summary>
