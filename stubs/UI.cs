@@ -150,19 +150,10 @@ namespace Sce.PlayStation.HighLevel.UI
 		}
 	}
 
-	/// <summary>A plain touch only opens the on-screen keyboard; typed text replaces the text.</summary>
-	public class EditableText : Widget
+	/// <summary>A label that takes typed text. A plain touch only opens the on-screen keyboard.</summary>
+	public class EditableText : Label
 	{
-		public string Text { get; set; }
-		public UIColor TextColor { get; set; }
-		public UIFont Font { get; set; }
-		public LineBreak LineBreak { get; set; }
 		public event EventHandler<TextChangedEventArgs> TextChanged;
-
-		internal override string Shown
-		{
-			get { return Text; }
-		}
 
 		internal override void Touched(string text)
 		{
