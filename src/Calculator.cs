@@ -440,6 +440,8 @@ namespace Sample01
 				if ( Data.Num_Push == true )
 				{
 					Calculation_result *= double.Parse(result.Text);
+					Data.BeforeNumeral = Calculation_result;
+					Data.BeforeButton = "Addition_Subtraction";
 				} else {
 					Calculation_result *= Data.BeforeNumeral;
 					if ( Data.Continuity == false )
@@ -699,13 +701,13 @@ namespace Sample01
 		}
 		
 		/// <summary>
-		/// Backspace. A single character becomes "0". Otherwise the last character is removed and
-		/// Trim re-spaces the commas, so "1,234" becomes "1,23", which is parsed as 123 and shown
-		/// as "123".
+		/// Backspace. A single digit, with or without a minus sign, becomes "0". Otherwise the last
+		/// character is removed and Trim re-spaces the commas, so "1,234" becomes "1,23", which is
+		/// parsed as 123 and shown as "123".
 		/// </summary>
 		private void Delete_Click(object sender, EventArgs e)
 		{
-			if ( result.Text.Length == 1 )
+			if ( result.Text.TrimStart('-').Length == 1 )
 			{
 				result.Text = "0";
 			} else {

@@ -34,6 +34,7 @@ namespace Sample01.Tests
 		{
 			Assert.Equal("123", Result("_1", "_2", "_3", "_4", "Delete"));
 			Assert.Equal("0", Result("_7", "Delete"));
+			Assert.Equal("0", Result("_5", "Plus_Minus", "Delete"));
 			Assert.Equal("-12", Result("_1", "_2", "Plus_Minus"));
 			// C clears the screen but keeps the total; AC clears the total too.
 			Assert.Equal("5", Result("_5", "addition", "_3", "C", "addition"));
