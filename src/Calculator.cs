@@ -854,13 +854,13 @@ namespace Sample01
 			doc.Load("Documents\\SaveData.xml");
 			
 			XmlElement rootelem = doc.DocumentElement;
-			XmlNodeList hogelist = rootelem.GetElementsByTagName("Dil"+Data.NowDil);
-			XmlElement gg = (XmlElement)hogelist.Item(0);
+			XmlNodeList slots = rootelem.GetElementsByTagName("Dil"+Data.NowDil);
+			XmlElement slot = (XmlElement)slots.Item(0);
 			
-			XmlNodeList rr = gg.GetElementsByTagName("Title");
-			XmlElement hh = doc.CreateElement("Title");
-			hh.InnerText = Text.Text;
-			rr.Item(0).ParentNode.ReplaceChild(hh,rr.Item(0));
+			XmlNodeList titles = slot.GetElementsByTagName("Title");
+			XmlElement title = doc.CreateElement("Title");
+			title.InnerText = Text.Text;
+			titles.Item(0).ParentNode.ReplaceChild(title,titles.Item(0));
 			doc.Save("Documents\\SaveData.xml");
 			ListMake();
 		}
@@ -881,13 +881,13 @@ namespace Sample01
 			XmlElement rootelem = doc.DocumentElement;
 			for (int i = 0;i < 7;i++)
 			{
-				XmlNodeList hogelist = rootelem.GetElementsByTagName("Dil"+i);
-				XmlElement gg = (XmlElement)hogelist.Item(0);
+				XmlNodeList slots = rootelem.GetElementsByTagName("Dil"+i);
+				XmlElement slot = (XmlElement)slots.Item(0);
 				
-				XmlNodeList rr = gg.GetElementsByTagName("Title");
-				XmlNodeList rr2 = gg.GetElementsByTagName("Result");
+				XmlNodeList titles = slot.GetElementsByTagName("Title");
+				XmlNodeList results = slot.GetElementsByTagName("Result");
 				
-				Choise.ListItems.Add((i+1)+"、"+rr2.Item(0).InnerText+"     \""+rr.Item(0).InnerText+"\"");
+				Choise.ListItems.Add((i+1)+"、"+results.Item(0).InnerText+"     \""+titles.Item(0).InnerText+"\"");
 			}
 			Choise.SelectedIndex = Data.NowDil;
 		}
@@ -901,12 +901,12 @@ namespace Sample01
 			doc.Load("Documents\\SaveData.xml");
 			
 			XmlElement rootelem = doc.DocumentElement;
-			XmlNodeList hogelist = rootelem.GetElementsByTagName("Dil"+Data.NowDil);
-			XmlElement gg = (XmlElement)hogelist.Item(0);
+			XmlNodeList slots = rootelem.GetElementsByTagName("Dil"+Data.NowDil);
+			XmlElement slot = (XmlElement)slots.Item(0);
 			
-			XmlNodeList rr = gg.GetElementsByTagName("Title");
+			XmlNodeList titles = slot.GetElementsByTagName("Title");
 			
-			Text.Text = rr.Item(0).InnerText;
+			Text.Text = titles.Item(0).InnerText;
 		}
 
 		/// <summary>
