@@ -283,7 +283,7 @@ namespace Sample01
 		/// <summary>
 		/// 数字のボタン処理
 		/// </summary>
-		public void Input(int hoge)
+		public void Input(int key)
 		{
 			// The first digit after an operator starts a new number, replacing the result that was
 			// on screen.
@@ -297,13 +297,13 @@ namespace Sample01
 			// instead of being appended to it.
 			if( result.Text=="0" )
 			{
-				switch ( hoge ) {
+				switch ( key ) {
 				case 100:
 					break;
 				case 1000:
 					break;
 				default:
-					result.Text = hoge.ToString("#0.##############");
+					result.Text = key.ToString("#0.##############");
 					break;
 				}
 			} else {
@@ -312,7 +312,7 @@ namespace Sample01
 				// fall back to "1".
 				if ( result.Text.IndexOf(".") != -1 )
 				{
-					switch ( hoge ) {
+					switch ( key ) {
 					case 100:
 						result.Text = result.Text + "00";
 						break;
@@ -320,7 +320,7 @@ namespace Sample01
 						result.Text = result.Text + "000";
 						break;
 					default:
-						result.Text += hoge;
+						result.Text += key;
 						break;
 					}
 					Console.WriteLine (result.Text);
@@ -332,7 +332,7 @@ namespace Sample01
 				}else{
 					// Without a point, the number is rebuilt through Trim so the commas move as
 					// digits are added. "1,234" plus 5 becomes "12,345".
-					switch ( hoge ) {
+					switch ( key ) {
 					case 100:
 						Trim(result.Text + "00");
 						break;
@@ -340,7 +340,7 @@ namespace Sample01
 						Trim(result.Text + "000");
 						break;
 					default:
-						Trim(result.Text + hoge);
+						Trim(result.Text + key);
 						break;
 					}
 				}
