@@ -782,19 +782,17 @@ namespace Sample01
 		/// 桁オーバーしてるかどうか
 		/// </summary>
 		public bool OverNumCheck( string Num ){
-			int ExcessEquipment = 0 ;	//加算する数
+			int ExtraLength = 0 ;	//加算する数
 			
-			Double CheckTmpNum =  double.Parse(Num);
+			double CheckTmpNum =  double.Parse(Num);
 			// マイナス時は１桁多くとっている
-			if(CheckTmpNum.ToString("#0.##############").IndexOf("-")!=-1) ExcessEquipment++;
+			if(CheckTmpNum.ToString("#0.##############").IndexOf("-")!=-1) ExtraLength++;
 
 
-			CheckTmpNum =  double.Parse(Num);
 			System.Console.WriteLine(CheckTmpNum.ToString("#0.##############"));
 			
 			//オーバーしていたらreturn
-			CheckTmpNum =  double.Parse(Num);
-			if(double.IsInfinity(CheckTmpNum) || CheckTmpNum.ToString("#0.##############").Length > 15 + ExcessEquipment)
+			if(double.IsInfinity(CheckTmpNum) || CheckTmpNum.ToString("#0.##############").Length > 15 + ExtraLength)
 			{
 				
 				_AC();	//初期化
