@@ -494,8 +494,6 @@ namespace Sample01
 				if ( Data.Num_Push == true )
 				{
 					Calculation_result *= double.Parse(result.Text);
-				}else{
-					break;
 				}
 				break;
 
@@ -503,17 +501,13 @@ namespace Sample01
 				if ( Data.Num_Push == true )
 				{
 					Calculation_result /= double.Parse(result.Text);
-				}else{
-					break;
 				}
 				break;
 
 			default:
-				Data.BeforeNumeral = double.Parse(result.Text);
-				
-				double text = double.Parse(result.Text);
-				Data.BeforeNumeral = text;
-				Calculation_result = text;
+				double number = double.Parse(result.Text);
+				Data.BeforeNumeral = number;
+				Calculation_result = number;
 				break;
 			}
 			Data.BeforeButton = "multiplication";
@@ -532,8 +526,6 @@ namespace Sample01
 				if ( Data.Num_Push == true )
 				{
 					Calculation_result *= double.Parse(result.Text);
-				}else{
-					break;
 				}
 				break;
 				
@@ -541,16 +533,13 @@ namespace Sample01
 				if ( Data.Num_Push == true )
 				{
 					Calculation_result /= double.Parse(result.Text);
-				}else{
-					break;
 				}
 				break;
 				
 			default:
-				Data.BeforeNumeral = double.Parse(result.Text);
-				double text = double.Parse(result.Text);
-				Data.BeforeNumeral = text;
-				Calculation_result = text;
+				double number = double.Parse(result.Text);
+				Data.BeforeNumeral = number;
+				Calculation_result = number;
 				break;
 			}
 			Data.BeforeButton = "division";
