@@ -20,52 +20,52 @@ namespace Sample01
 		public static void Create()
 		{
 			XmlDocument document = new XmlDocument();
-			XmlElement newCreateElement = document.CreateElement("root");
-			document.AppendChild(newCreateElement);
+			XmlElement root = document.CreateElement("root");
+			document.AppendChild(root);
 			XmlElement newCreateElement2 = document.CreateElement("Settings");
-			newCreateElement.AppendChild(newCreateElement2);
-			XmlElement newCreateElement3 = document.CreateElement("TAX");
-			newCreateElement3.InnerText = "8";
-			newCreateElement2.AppendChild(newCreateElement3);
-			XmlElement newCreateElement4 = document.CreateElement("Continuity");
-            newCreateElement4.InnerText = "true";
-			newCreateElement2.AppendChild(newCreateElement4);
-			XmlElement newCreateElement5 = document.CreateElement("NowDil");
-			newCreateElement5.InnerText = "0";
-			newCreateElement2.AppendChild(newCreateElement5);
+			root.AppendChild(newCreateElement2);
+			XmlElement tax = document.CreateElement("TAX");
+			tax.InnerText = "8";
+			newCreateElement2.AppendChild(tax);
+			XmlElement continuity = document.CreateElement("Continuity");
+            continuity.InnerText = "true";
+			newCreateElement2.AppendChild(continuity);
+			XmlElement nowDil = document.CreateElement("NowDil");
+			nowDil.InnerText = "0";
+			newCreateElement2.AppendChild(nowDil);
 
             //追加
             XmlElement newCreateElement19 = document.CreateElement("additional");
             newCreateElement19.InnerText = Cipher.EncryptString("false");
             newCreateElement2.AppendChild(newCreateElement19);
 
-			XmlElement newCreateElement6 = document.CreateElement("Choice");
-			newCreateElement.AppendChild(newCreateElement6);
+			XmlElement choice = document.CreateElement("Choice");
+			root.AppendChild(choice);
 			for (int i = 0; i < 8; i++)
 			{
-				XmlElement newCreateElement7 = document.CreateElement("Dil"+ i);
-				newCreateElement6.AppendChild(newCreateElement7);
-				XmlElement newCreateElement8 = document.CreateElement("Title");
-				newCreateElement8.InnerText = "";
-				newCreateElement7.AppendChild(newCreateElement8);
-				XmlElement newCreateElement9 = document.CreateElement("Result");
-				newCreateElement9.InnerText = "0";
-				newCreateElement7.AppendChild(newCreateElement9);
-				XmlElement newCreateElement10 = document.CreateElement("BeforeButton");
-				newCreateElement10.InnerText = "null";
-				newCreateElement7.AppendChild(newCreateElement10);
-				XmlElement newCreateElement11 = document.CreateElement("Memory");
-				newCreateElement11.InnerText = "0";
-				newCreateElement7.AppendChild(newCreateElement11);
-				XmlElement newCreateElement12 = document.CreateElement("Num_Push");
-				newCreateElement12.InnerText = "false";
-				newCreateElement7.AppendChild(newCreateElement12);
-				XmlElement newCreateElement13 = document.CreateElement("BeforeNumeral");
-				newCreateElement13.InnerText = "0";
-				newCreateElement7.AppendChild(newCreateElement13);
-                XmlElement newCreateElement14 = document.CreateElement("ScreenImage");
-                newCreateElement14.InnerText = "0";
-                newCreateElement7.AppendChild(newCreateElement14);
+				XmlElement slot = document.CreateElement("Dil"+ i);
+				choice.AppendChild(slot);
+				XmlElement title = document.CreateElement("Title");
+				title.InnerText = "";
+				slot.AppendChild(title);
+				XmlElement result = document.CreateElement("Result");
+				result.InnerText = "0";
+				slot.AppendChild(result);
+				XmlElement beforeButton = document.CreateElement("BeforeButton");
+				beforeButton.InnerText = "null";
+				slot.AppendChild(beforeButton);
+				XmlElement memory = document.CreateElement("Memory");
+				memory.InnerText = "0";
+				slot.AppendChild(memory);
+				XmlElement numPush = document.CreateElement("Num_Push");
+				numPush.InnerText = "false";
+				slot.AppendChild(numPush);
+				XmlElement beforeNumeral = document.CreateElement("BeforeNumeral");
+				beforeNumeral.InnerText = "0";
+				slot.AppendChild(beforeNumeral);
+                XmlElement screenImage = document.CreateElement("ScreenImage");
+                screenImage.InnerText = "0";
+                slot.AppendChild(screenImage);
 			}
             //XMLの生成
 			document.Save("Documents\\SaveData.xml");
@@ -76,21 +76,21 @@ namespace Sample01
 			xmlDocument.XmlResolver = null;
 			xmlDocument.Load("Documents\\SaveData.xml");
 			XmlElement documentElement = xmlDocument.DocumentElement;
-			XmlNodeList elementsByTagName = documentElement.GetElementsByTagName("Dil" + Dil);
-			XmlElement xmlElement = (XmlElement)elementsByTagName.Item(0);
-			XmlNodeList elementsByTagName2 = xmlElement.GetElementsByTagName("BeforeButton");
-			Data.BeforeButton = elementsByTagName2.Item(0).InnerText;
-			XmlNodeList elementsByTagName3 = xmlElement.GetElementsByTagName("BeforeNumeral");
-			Data.BeforeNumeral = double.Parse(elementsByTagName3.Item(0).InnerText);
-			XmlNodeList elementsByTagName4 = xmlElement.GetElementsByTagName("Result");
-			Data._Calculation_result = double.Parse(elementsByTagName4.Item(0).InnerText);
-			XmlNodeList elementsByTagName5 = xmlElement.GetElementsByTagName("Num_Push");
-			Data.Num_Push = bool.Parse(elementsByTagName5.Item(0).InnerText);
-			XmlNodeList elementsByTagName6 = xmlElement.GetElementsByTagName("Memory");
-			Data.Memory = double.Parse(elementsByTagName6.Item(0).InnerText);
-            XmlNodeList elementsByTagName7 = xmlElement.GetElementsByTagName("ScreenImage");
-            Data.ScreenImage = elementsByTagName7.Item(0).InnerText;
-            Console.WriteLine(elementsByTagName4.Item(0).InnerText);
+			XmlNodeList slots = documentElement.GetElementsByTagName("Dil" + Dil);
+			XmlElement slot = (XmlElement)slots.Item(0);
+			XmlNodeList beforeButtons = slot.GetElementsByTagName("BeforeButton");
+			Data.BeforeButton = beforeButtons.Item(0).InnerText;
+			XmlNodeList beforeNumerals = slot.GetElementsByTagName("BeforeNumeral");
+			Data.BeforeNumeral = double.Parse(beforeNumerals.Item(0).InnerText);
+			XmlNodeList results = slot.GetElementsByTagName("Result");
+			Data._Calculation_result = double.Parse(results.Item(0).InnerText);
+			XmlNodeList numPushes = slot.GetElementsByTagName("Num_Push");
+			Data.Num_Push = bool.Parse(numPushes.Item(0).InnerText);
+			XmlNodeList memories = slot.GetElementsByTagName("Memory");
+			Data.Memory = double.Parse(memories.Item(0).InnerText);
+            XmlNodeList screenImages = slot.GetElementsByTagName("ScreenImage");
+            Data.ScreenImage = screenImages.Item(0).InnerText;
+            Console.WriteLine(results.Item(0).InnerText);
 		}
 		public static void ResultSet(int Dil)
 		{
@@ -98,32 +98,32 @@ namespace Sample01
 			xmlDocument.XmlResolver = null;
 			xmlDocument.Load("Documents\\SaveData.xml");
 			XmlElement documentElement = xmlDocument.DocumentElement;
-			XmlNodeList elementsByTagName = documentElement.GetElementsByTagName("Dil" + Dil);
-			XmlElement xmlElement = (XmlElement)elementsByTagName.Item(0);
-			XmlNodeList elementsByTagName2 = xmlElement.GetElementsByTagName("Result");
-            XmlElement xmlElement2 = xmlDocument.CreateElement("Result");
-			xmlElement2.InnerText = Data._Calculation_result.ToString();
-			elementsByTagName2.Item(0).ParentNode.ReplaceChild(xmlElement2, elementsByTagName2.Item(0));
-			XmlNodeList elementsByTagName3 = xmlElement.GetElementsByTagName("BeforeButton");
-            XmlElement xmlElement3 = xmlDocument.CreateElement("BeforeButton");
-			xmlElement3.InnerText = Data.BeforeButton;
-			elementsByTagName3.Item(0).ParentNode.ReplaceChild(xmlElement3, elementsByTagName3.Item(0));
-			XmlNodeList elementsByTagName4 = xmlElement.GetElementsByTagName("BeforeNumeral");
-            XmlElement xmlElement4 = xmlDocument.CreateElement("BeforeNumeral");
-			xmlElement4.InnerText = Data.BeforeNumeral.ToString();
-			elementsByTagName4.Item(0).ParentNode.ReplaceChild(xmlElement4, elementsByTagName4.Item(0));
-			XmlNodeList elementsByTagName5 = xmlElement.GetElementsByTagName("Num_Push");
-            XmlElement xmlElement5 = xmlDocument.CreateElement("Num_Push");
-			xmlElement5.InnerText = Data.Num_Push.ToString();
-			elementsByTagName5.Item(0).ParentNode.ReplaceChild(xmlElement5, elementsByTagName5.Item(0));
-			XmlNodeList elementsByTagName6 = xmlElement.GetElementsByTagName("Memory");
-			XmlElement xmlElement6 = xmlDocument.CreateElement("Memory");
-			xmlElement6.InnerText = Data.Memory.ToString();
-			elementsByTagName6.Item(0).ParentNode.ReplaceChild(xmlElement6, elementsByTagName6.Item(0));
-            XmlNodeList elementsByTagName7 = xmlElement.GetElementsByTagName("ScreenImage");
-            XmlElement xmlElement7 = xmlDocument.CreateElement("ScreenImage");
-            xmlElement7.InnerText = Data.ScreenImage;
-            elementsByTagName7.Item(0).ParentNode.ReplaceChild(xmlElement7, elementsByTagName7.Item(0));
+			XmlNodeList slots = documentElement.GetElementsByTagName("Dil" + Dil);
+			XmlElement slot = (XmlElement)slots.Item(0);
+			XmlNodeList results = slot.GetElementsByTagName("Result");
+            XmlElement result = xmlDocument.CreateElement("Result");
+			result.InnerText = Data._Calculation_result.ToString();
+			results.Item(0).ParentNode.ReplaceChild(result, results.Item(0));
+			XmlNodeList beforeButtons = slot.GetElementsByTagName("BeforeButton");
+            XmlElement beforeButton = xmlDocument.CreateElement("BeforeButton");
+			beforeButton.InnerText = Data.BeforeButton;
+			beforeButtons.Item(0).ParentNode.ReplaceChild(beforeButton, beforeButtons.Item(0));
+			XmlNodeList beforeNumerals = slot.GetElementsByTagName("BeforeNumeral");
+            XmlElement beforeNumeral = xmlDocument.CreateElement("BeforeNumeral");
+			beforeNumeral.InnerText = Data.BeforeNumeral.ToString();
+			beforeNumerals.Item(0).ParentNode.ReplaceChild(beforeNumeral, beforeNumerals.Item(0));
+			XmlNodeList numPushes = slot.GetElementsByTagName("Num_Push");
+            XmlElement numPush = xmlDocument.CreateElement("Num_Push");
+			numPush.InnerText = Data.Num_Push.ToString();
+			numPushes.Item(0).ParentNode.ReplaceChild(numPush, numPushes.Item(0));
+			XmlNodeList memories = slot.GetElementsByTagName("Memory");
+			XmlElement memory = xmlDocument.CreateElement("Memory");
+			memory.InnerText = Data.Memory.ToString();
+			memories.Item(0).ParentNode.ReplaceChild(memory, memories.Item(0));
+            XmlNodeList screenImages = slot.GetElementsByTagName("ScreenImage");
+            XmlElement screenImage = xmlDocument.CreateElement("ScreenImage");
+            screenImage.InnerText = Data.ScreenImage;
+            screenImages.Item(0).ParentNode.ReplaceChild(screenImage, screenImages.Item(0));
 			xmlDocument.Save("Documents\\SaveData.xml");
 		}
 		public static void SettingGet()
@@ -143,12 +143,12 @@ namespace Sample01
                 Data.additional = false;
             }
 
-            XmlNodeList elementsByTagName = documentElement.GetElementsByTagName("TAX");
-			Data.Tax = double.Parse(elementsByTagName.Item(0).InnerText);
-			XmlNodeList elementsByTagName6 = documentElement.GetElementsByTagName("Continuity");
-			Data.Continuity = bool.Parse(elementsByTagName6.Item(0).InnerText);
-			XmlNodeList elementsByTagName8 = documentElement.GetElementsByTagName("NowDil");
-			Data.NowDil = int.Parse(elementsByTagName8.Item(0).InnerText);
+            XmlNodeList taxes = documentElement.GetElementsByTagName("TAX");
+			Data.Tax = double.Parse(taxes.Item(0).InnerText);
+			XmlNodeList continuities = documentElement.GetElementsByTagName("Continuity");
+			Data.Continuity = bool.Parse(continuities.Item(0).InnerText);
+			XmlNodeList nowDils = documentElement.GetElementsByTagName("NowDil");
+			Data.NowDil = int.Parse(nowDils.Item(0).InnerText);
 		}
 		public static void SettingSet()
 		{
@@ -156,14 +156,14 @@ namespace Sample01
 			xmlDocument.XmlResolver = null;
 			xmlDocument.Load("Documents\\SaveData.xml");
 			XmlElement documentElement = xmlDocument.DocumentElement;
-			XmlNodeList elementsByTagName = documentElement.GetElementsByTagName("TAX");
-            XmlElement xmlElement = xmlDocument.CreateElement("TAX");
-			xmlElement.InnerText = Data.Tax.ToString();
-			elementsByTagName.Item(0).ParentNode.ReplaceChild(xmlElement, elementsByTagName.Item(0));
-			XmlNodeList elementsByTagName6 = documentElement.GetElementsByTagName("Continuity");
-            XmlElement xmlElement6 = xmlDocument.CreateElement("Continuity");
-			xmlElement6.InnerText = Data.Continuity.ToString();
-			elementsByTagName6.Item(0).ParentNode.ReplaceChild(xmlElement6, elementsByTagName6.Item(0));
+			XmlNodeList taxes = documentElement.GetElementsByTagName("TAX");
+            XmlElement tax = xmlDocument.CreateElement("TAX");
+			tax.InnerText = Data.Tax.ToString();
+			taxes.Item(0).ParentNode.ReplaceChild(tax, taxes.Item(0));
+			XmlNodeList continuities = documentElement.GetElementsByTagName("Continuity");
+            XmlElement continuity = xmlDocument.CreateElement("Continuity");
+			continuity.InnerText = Data.Continuity.ToString();
+			continuities.Item(0).ParentNode.ReplaceChild(continuity, continuities.Item(0));
 			xmlDocument.Save("Documents\\SaveData.xml");
 		}
 		public static void DilChange()
@@ -172,10 +172,10 @@ namespace Sample01
 			xmlDocument.XmlResolver = null;
 			xmlDocument.Load("Documents\\SaveData.xml");
 			XmlElement documentElement = xmlDocument.DocumentElement;
-			XmlNodeList elementsByTagName = documentElement.GetElementsByTagName("NowDil");
-            XmlElement xmlElement = xmlDocument.CreateElement("NowDil");
-			xmlElement.InnerText = Data.NowDil.ToString();
-			elementsByTagName.Item(0).ParentNode.ReplaceChild(xmlElement, elementsByTagName.Item(0));
+			XmlNodeList nowDils = documentElement.GetElementsByTagName("NowDil");
+            XmlElement nowDil = xmlDocument.CreateElement("NowDil");
+			nowDil.InnerText = Data.NowDil.ToString();
+			nowDils.Item(0).ParentNode.ReplaceChild(nowDil, nowDils.Item(0));
 			xmlDocument.Save("Documents\\SaveData.xml");
 			Console.WriteLine("現在のディレクトリ" + Data.NowDil);
 		}
