@@ -56,10 +56,10 @@ namespace Sample01
 				// Empty or non-numeric text throws here, and Data.Tax keeps its previous value.
 				Data.Tax = double.Parse(EditableText_1.Text);
 			}catch(Exception){
-				MessageDialog MessageDialog1 = new MessageDialog(MessageDialogStyle.Ok, "エラー。", "数値を入力してください");
-				MessageDialog1.Width = 200.0f;
-				MessageDialog1.Height = 100.0f;
-				MessageDialog1.Show();
+				MessageDialog messageDialog = new MessageDialog(MessageDialogStyle.Ok, "エラー。", "数値を入力してください");
+				messageDialog.Width = 200.0f;
+				messageDialog.Height = 100.0f;
+				messageDialog.Show();
 				// Puts back the last rate that parsed.
 				EditableText_1.Text = Data.Tax.ToString();
 			}
@@ -68,8 +68,8 @@ namespace Sample01
 		#region [Button_Click] Open_button
 		void Open_Click(System.Object sender, System.EventArgs e)
 		{
-			Dialog dialog1 = new additional  ();
-			dialog1.Show();
+			Dialog dialog = new additional  ();
+			dialog.Show();
 			this.Hide();
 		}
 		#endregion
