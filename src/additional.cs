@@ -51,8 +51,7 @@ namespace Sample01
 		}
 		public void SetWidgetLayout(LayoutOrientation orientation)
 		{
-			LayoutOrientation layoutOrientation = orientation;
-			if (layoutOrientation != LayoutOrientation.Vertical)
+			if (orientation != LayoutOrientation.Vertical)
 			{
 				this.SetPosition(0f, 0f);
 				this.SetSize(650f, 250f);
@@ -107,16 +106,14 @@ namespace Sample01
 		}
 		private void onShowing(object sender, EventArgs e)
 		{
-			LayoutOrientation currentLayoutOrientation = this._currentLayoutOrientation;
-			if (currentLayoutOrientation == LayoutOrientation.Vertical)
+			if (this._currentLayoutOrientation == LayoutOrientation.Vertical)
 			{
 				return;
 			}
 		}
 		private void onShown(object sender, EventArgs e)
 		{
-			LayoutOrientation currentLayoutOrientation = this._currentLayoutOrientation;
-			if (currentLayoutOrientation == LayoutOrientation.Vertical)
+			if (this._currentLayoutOrientation == LayoutOrientation.Vertical)
 			{
 				return;
 			}
