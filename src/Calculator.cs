@@ -714,12 +714,12 @@ namespace Sample01
 		private void Root_Click(object sender, EventArgs e)
 		{
 			
-			String result2 = Math.Sqrt(double.Parse(result.Text)).ToString("#0.##############");
+			String squareRoot = Math.Sqrt(double.Parse(result.Text)).ToString("#0.##############");
 
 			if(Data.NonNumError){
 				//trueの場合は非数値をエラーとみなす
 				
-				if(result2 == "NaN"){
+				if(squareRoot == "NaN"){
 					//非数値です
 					MessageDialog messageDialog = new MessageDialog(MessageDialogStyle.Ok,"エラー", "非数値です。" );
 					messageDialog.Width = 100;
@@ -727,13 +727,13 @@ namespace Sample01
 					messageDialog.Show();
 				
 				}else{
-					result.Text = result2;
+					result.Text = squareRoot;
 				}
 			
 			}else{
 				//falseの場合は非数値がでても何もしない
-				if(result2 != "NaN"){
-					result.Text = result2;
+				if(squareRoot != "NaN"){
+					result.Text = squareRoot;
 				}
 			}
 			Save();
